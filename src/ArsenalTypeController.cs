@@ -95,6 +95,7 @@ public class ArsenalTypeController : MonoBehaviour {
 		}
 		else 
 		{
+			CoinPanelShow ();
 			Debug.Log ("buy coins ");
 		}
 

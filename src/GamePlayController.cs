@@ -155,6 +155,7 @@ public class GamePlayController : MonoBehaviour
 		Destroy (GameObject.FindGameObjectWithTag ("City1"));
 		InstantiateStage();
 		Active_Objects ();
+		set_sky_box ();
 	}
 
 	public void set_sky_box ()

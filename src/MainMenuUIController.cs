@@ -26,16 +26,16 @@ public class MainMenuUIController : MonoBehaviour {
 	{
         switch (id) 
         {
-            // Id 0 is the remove-ads purchase. UIRemoveAds runs before the status is saved, so it
-            // still sees the old value on a first purchase.
+            // Id 0 is the remove-ads purchase. The status is saved before UIRemoveAds, so it
+            // already sees the purchase.
             case (0):
             {
                 Debug.Log(" CB Succces removeAdds");
+                PlayerPrefs.SetInt("RemoveAdsStatus",1);
                 UIRemoveAds();
                 AchievementUnlocked();
                 InitializeCongratsPanel();
                 
-                PlayerPrefs.SetInt("RemoveAdsStatus",1);
             	PlayerPrefs.SetInt("CollectRewardIndex",0);
 				
                 break;

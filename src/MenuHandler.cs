@@ -20,7 +20,7 @@ public class MenuHandler : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	
+		StartTimer();
 	}
 	
 	public void StartTimer()
@@ -56,6 +56,19 @@ public class MenuHandler : MonoBehaviour {
 			
 		}
 		
+	}
+	
+	/// <summary>
+	/// Adds one energy up to the panel's number of icons, then shows it.
+	/// </summary>
+	void TimeCheckToIncreaseEnergy()
+	{
+		EnergyUI energyUI = Energy_Panel.GetComponent<EnergyUI>();
+		if(EnergyHandler.GetEnergy() < energyUI.EnergyIcons.Length)
+		{
+			EnergyHandler.SetEnergy(EnergyHandler.GetEnergy() + 1);
+		}
+		energyUI.PlusOrMinusEnergyLevel();
 	}
 	
 	public void StartMission()

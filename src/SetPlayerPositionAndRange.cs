@@ -29,8 +29,8 @@ public class SetPlayerPositionAndRange : MonoBehaviour
 						// chapter 1 stage 1 X=16 and Y=-7 match rotationYtemp=16 and
 						// rotationXtemp=-7.
 						_fPSController.FPSmain.transform.localEulerAngles = new Vector3(16,-7,0);
-						_fPSController.rotationXtemp = 16;
-						_fPSController.rotationYtemp = -7;
+						_fPSController.rotationXtemp = -7;
+						_fPSController.rotationYtemp = 16;
 						// minimumX and maximumX bound the value that rotationXtemp holds, and
 						// minimumY and maximumY bound the value in rotationYtemp.
 						_fPSController.minimumX = -40;
@@ -43,9 +43,8 @@ public class SetPlayerPositionAndRange : MonoBehaviour
 						/* FPS Controller*/
 						_fPSController = gameObject.GetComponent<FPSController>();	
 						_fPSController.FPSmain.transform.localEulerAngles = new Vector3(27,163,0);
-						// Here the yaw 163 is stored in rotationXtemp and the pitch 27 in
-						// rotationYtemp, the reverse of stage 1, whose pair would put 16 in the
-						// yaw slot.
+						// Here, as in stage 1, the yaw 163 is stored in rotationXtemp and the
+						// pitch 27 in rotationYtemp.
 						_fPSController.rotationXtemp = 163;
 						_fPSController.rotationYtemp = 27;
 						_fPSController.minimumX = 145;
