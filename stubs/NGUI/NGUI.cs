@@ -69,7 +69,7 @@ public abstract class UITweener : MonoBehaviour
 		}
 		factor = duration > 0 ? Mathf.Clamp01(factor + direction * Time.deltaTime / duration) : (direction + 1) / 2;
 		Sample(Vector3.Lerp(from, to, factor));
-		if (factor == 0 || factor == 1)
+		if (factor == (direction + 1) / 2)
 		{
 			direction = 0;
 		}

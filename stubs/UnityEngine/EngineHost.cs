@@ -90,12 +90,17 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 			RunInvokes();
 			RunCoroutines();
-			foreach (MonoBehaviour b in Behaviours())
+			// Objects made by a Start start in the same frame.
+			for (bool starting = true; starting;)
 			{
-				if (b.enabled && !b.started && !b.isDestroyed && b.gameObject.activeInHierarchy)
+				starting = false;
+				foreach (MonoBehaviour b in Behaviours())
 				{
-					b.started = true;
-					Run(b, "Start");
+					if (b.enabled && !b.started && !b.isDestroyed && b.gameObject.activeInHierarchy)
+					{
+						b.started = starting = true;
+						Run(b, "Start");
+					}
 				}
 			}
 			foreach (MonoBehaviour b in Behaviours())
