@@ -82,8 +82,8 @@ public class SelectionTests
 	{
 		Missions.selectedMission = 1;
 		Missions.selectedLevel = 1;
-		AdsManager ads = GameObject.Find("GoogleMobileAdsObj").GetComponent<AdsManager>();
 		Play.Do("load MissionSubSelection");
+		AdsManager ads = GameObject.Find("GoogleMobileAdsObj").GetComponent<AdsManager>();
 		GameObject.Find("MissionSubSelection").SendMessage("NextBtnClicked");
 		Assert.NotNull(GameObject.Find("LoadingScreen"));
 		Assert.Equal(0, GameObject.Find("TopBar").GetComponent<UIPanel>().alpha);

@@ -233,10 +233,10 @@ public class StageTests
 	{
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt("CoinRewards", 700);
-		AdsManager ads = GameObject.Find("GoogleMobileAdsObj").GetComponent<AdsManager>();
 		Missions.selectedMission = 1;
 		Missions.selectedLevel = 4;
 		Play.Do("load GamePlay", "wait 4.5", Play.IntoPlay);
+		AdsManager ads = GameObject.Find("GoogleMobileAdsObj").GetComponent<AdsManager>();
 		Missions.selectedLevel = 5;
 		Object.Instantiate(Resources.Load("Stage_Completed"));
 		Play.Do("click \"Stage_Completed(Clone)\" BtnPressed_Retry");
