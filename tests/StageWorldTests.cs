@@ -46,7 +46,7 @@ public class StageWorldTests
 	}
 
 	[Fact]
-	public void PoliceMuzzleFlashesShortly_AndTheSirenAsksForNoSoundThatIsNotThere()
+	public void PoliceMuzzleFlashesForAFifthOfASecond_AfterARandomDelay()
 	{
 		Missions.selectedMission = 1;
 		Missions.selectedLevel = 1;
