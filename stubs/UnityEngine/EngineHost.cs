@@ -119,7 +119,7 @@ namespace UnityEngine
 			foreach (var d in destroys.Where(d => d.time <= Time.time).ToList())
 			{
 				destroys.Remove(d);
-				Remove(d.obj as GameObject ?? ((Component)d.obj).gameObject);
+				Remove((GameObject)d.obj);
 			}
 		}
 
