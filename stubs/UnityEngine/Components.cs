@@ -39,7 +39,6 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public readonly List<AudioClip> oneShots = new List<AudioClip>();
 
 		public bool isPlaying { get; private set; }
