@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// On each enemy: once started it fires at the player every fireInterval seconds, until it dies or the game is over.
+/// On each enemy: once started it fires at the player every fireInterval seconds, until it dies, the game is over or no player is left to fire at.
 /// </summary>
 public class TerroistAnimController : MonoBehaviour
 {
@@ -18,7 +18,7 @@ public class TerroistAnimController : MonoBehaviour
 
 	void FireOnPlayer()
 	{
-		if(isDie)
+		if(isDie || GameObject.FindGameObjectWithTag("Player") == null)
 		{
 			CancelInvoke("FireOnPlayer");
 			return;

@@ -200,13 +200,16 @@ public class StageTests
 		Missions.selectedMission = 1;
 		Missions.selectedLevel = 1;
 		Play.Do("load GamePlay", "wait 4.5", Play.IntoPlay);
-		for (int enemy = 1; enemy <= 4; enemy++)
+		for (int enemy = 1; enemy <= 2; enemy++)
 		{
 			Play.Do(Fire, Fire, Fire);
 			Assert.Equal(enemy.ToString(), Text("EnemiesKilledLbl"));
 			Play.Do("wait 3.1");
 		}
-		Play.Do("wait 0.5");
+		// The fourth hit falls on the third enemy as it dies and counts too: the last enemy is still up.
+		Play.Do(Fire, Fire, Fire, Fire);
+		Assert.Equal("4", Text("EnemiesKilledLbl"));
+		Play.Do("wait 3.6");
 		Assert.NotNull(GameObject.Find("Stage_Completed(Clone)"));
 		Assert.Equal(2, PlayerPrefs.GetInt("unlockedLevelsOfMission1"));
 		Assert.Equal(2, Missions.selectedLevel);
@@ -215,6 +218,9 @@ public class StageTests
 		Assert.Equal("4500", Text("TotalCoinsLbl"));
 		Assert.Null(GameObject.FindWithTag("Player"));
 		Assert.Null(GameObject.Find("Btns_GamePlay(Clone)"));
+		// Just past the standing enemy's next shot: with no player left it fires no more.
+		Play.Do("wait 2.22");
+		Assert.Null(GameObject.Find("Muzzle"));
 	}
 
 	[Fact]
