@@ -40,7 +40,13 @@ public static class Program
 		switch (words[0])
 		{
 			case "click":
-				Find(words[1]).SendMessage(words[2], words.Length > 3 ? words[3] : null);
+				GameObject pressed = Find(words[1]);
+				if (pressed.GetComponent<BoxCollider>() != null && !pressed.GetComponent<BoxCollider>().enabled)
+				{
+					Console.WriteLine(words[1] + " can't be pressed: its collider is off");
+					break;
+				}
+				pressed.SendMessage(words[2], words.Length > 3 ? words[3] : null);
 				EngineHost.Step(0);
 				break;
 			case "slide":
@@ -90,6 +96,12 @@ public static class Program
 		return float.Parse(word, CultureInfo.InvariantCulture);
 	}
 
+	/// A vector as the stand-in's Vector3 writes it, in the invariant culture.
+	static string Text(Vector3 v)
+	{
+		return string.Format(CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##})", v.x, v.y, v.z);
+	}
+
 	static void Show(Transform t, string indent)
 	{
 		GameObject go = t.gameObject;
@@ -105,6 +117,40 @@ public static class Program
 		if (go.GetComponent<UITexture>() != null)
 		{
 			line += " texture=" + go.GetComponent<UITexture>().mainTexture;
+		}
+		if (Text(t.localPosition) != "(0, 0, 0)")
+		{
+			line += " position=" + Text(t.localPosition);
+		}
+		Quaternion rotation = t.localRotation;
+		if (rotation.x != 0 || rotation.y != 0 || rotation.z != 0)
+		{
+			line += " angles=" + Text(t.localEulerAngles);
+		}
+		if (go.GetComponent<Camera>() != null)
+		{
+			line += " fov=" + go.GetComponent<Camera>().fieldOfView.ToString(CultureInfo.InvariantCulture);
+		}
+		if (go.GetComponent<UIPanel>() != null)
+		{
+			line += " alpha=" + go.GetComponent<UIPanel>().alpha.ToString(CultureInfo.InvariantCulture);
+		}
+		if (go.GetComponent<UISprite>() != null && go.GetComponent<UISprite>().spriteName != "")
+		{
+			line += " sprite=" + go.GetComponent<UISprite>().spriteName;
+		}
+		if (go.GetComponent<BoxCollider>() != null && !go.GetComponent<BoxCollider>().enabled)
+		{
+			line += " collider off";
+		}
+		AudioSource audio = go.GetComponent<AudioSource>();
+		if (audio != null)
+		{
+			line += (audio.isPlaying ? " playing" : "") + (audio.oneShots.Count > 0 ? " one-shots=" + audio.oneShots.Count : "");
+		}
+		if (go.GetComponent<Animation>() != null && go.GetComponent<Animation>().playing != null)
+		{
+			line += " clip=" + go.GetComponent<Animation>().playing;
 		}
 		Console.WriteLine(line);
 		for (int i = 0; i < t.childCount; i++)

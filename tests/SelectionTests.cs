@@ -52,6 +52,9 @@ public class SelectionTests
 		Assert.Null(GameObject.Find("Panel_1"));
 		Assert.True(GameObject.Find("Level_7").GetComponent<BoxCollider>().enabled);
 		Assert.False(GameObject.Find("Level_8").GetComponent<BoxCollider>().enabled);
+		Play.Do("click Level_8 LevelClicked");
+		Assert.NotEqual(8, Missions.selectedLevel);
+		Assert.Equal(0, GameObject.Find("LevelsDescription_Panel").GetComponent<UIPanel>().alpha);
 		Play.Do("click MissionSubSelection RightArrowClicked", "click MissionSubSelection RightArrowClicked", "click MissionSubSelection LeftArrowClicked");
 		Assert.NotNull(GameObject.Find("Panel_2"));
 		Play.Do("click MissionSubSelection LeftArrowClicked", "click MissionSubSelection LeftArrowClicked");
@@ -65,6 +68,7 @@ public class SelectionTests
 	[Fact]
 	public void LevelClick_SelectsTheLevel_ShowsItsDescriptionAndPressedImage()
 	{
+		PlayerPrefs.SetInt("unlockedLevelsOfMission1", 3);
 		Missions.selectedMission = 1;
 		Play.Do("load MissionSubSelection");
 		Assert.Equal(0, GameObject.Find("LevelsDescription_Panel").GetComponent<UIPanel>().alpha);
