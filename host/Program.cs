@@ -41,7 +41,7 @@ public static class Program
 		{
 			case "click":
 				GameObject pressed = Find(words[1]);
-				if (pressed.GetComponent<BoxCollider>() != null && !pressed.GetComponent<BoxCollider>().enabled)
+				if (Locked(pressed))
 				{
 					Console.WriteLine(words[1] + " can't be pressed: its collider is off");
 					break;
@@ -96,6 +96,12 @@ public static class Program
 		return float.Parse(word, CultureInfo.InvariantCulture);
 	}
 
+	/// A button NGUI won't press: its own BoxCollider is off.
+	static bool Locked(GameObject go)
+	{
+		return go.GetComponent<BoxCollider>() != null && !go.GetComponent<BoxCollider>().enabled;
+	}
+
 	/// A vector as the stand-in's Vector3 writes it, in the invariant culture.
 	static string Text(Vector3 v)
 	{
@@ -139,7 +145,7 @@ public static class Program
 		{
 			line += " sprite=" + go.GetComponent<UISprite>().spriteName;
 		}
-		if (go.GetComponent<BoxCollider>() != null && !go.GetComponent<BoxCollider>().enabled)
+		if (Locked(go))
 		{
 			line += " collider off";
 		}
