@@ -31,19 +31,21 @@ public class EnemyManager : MonoBehaviour
 
     public void EnemeyGetHitted()
     {
-        // Three body hits kill; each hit past the third runs the death path again and reports
-        // another kill.
+        // Three body hits kill; hits on an enemy already dying change nothing.
+        if (isThisDieOnce)
+        {
+            return;
+        }
         counter++;
 
         if (counter >= 3)
         {
             GameObject.Find("SoundManagerGamePlay").SendMessage("EnemyDyingSound",SendMessageOptions.DontRequireReceiver);
             _animator.SetBool("canDie1", true);
-            if (_terroistAnimController != null && !isThisDieOnce)
+            // The flag keeps the death, and the kill it reports, to a single time per enemy.
+            isThisDieOnce = true;
+            if (_terroistAnimController != null)
             {
-                isThisDieOnce = true;
-                // The flag keeps the death signal to TerroistAnimController to a single time per
-                // enemy.
                 _terroistAnimController.isDie = true;
             }
 
@@ -55,14 +57,18 @@ public class EnemyManager : MonoBehaviour
 
     public void EnemyGetHeadShot()
     {
+        if (isThisDieOnce)
+        {
+            return;
+        }
         // Slows the headshot death animation to three quarters of normal speed.
         _animator.speed = 0.75f;
 
         GameObject.Find("SoundManagerGamePlay").SendMessage("EnemyDyingSound", SendMessageOptions.DontRequireReceiver);
         _animator.SetBool("canDie2", true);
-        if (_terroistAnimController != null && !isThisDieOnce)
+        isThisDieOnce = true;
+        if (_terroistAnimController != null)
         {
-            isThisDieOnce = true;
             _terroistAnimController.isDie = true;
         }
 

@@ -37,8 +37,7 @@ public class MenuHandler : MonoBehaviour {
 				TimerValue -= Time.deltaTime;
 				minutes = TimerValue / 60f;
 				seconds = TimerValue % 60f;
-				// Shows fractional minutes; seconds is computed but not displayed.
-				TimerLbl.GetComponent<UILabel>().text = "" + minutes;
+				TimerLbl.GetComponent<UILabel>().text = (int)minutes + ":" + ((int)seconds).ToString("00");
 				
 				CancelInvoke("TimeCheckToIncreaseEnergy");
 				

@@ -24,7 +24,7 @@ public class MissionController : Singleton<MissionController> {
 	void incrementUnlockedMissions()
 	{
 		int totalMissionsUnlocked = GetTotalUnlockedMissions();
-		if(selectedMission == totalMissionsUnlocked) // this will increment missions unlocked
+		if(selectedMission == totalMissionsUnlocked && totalMissionsUnlocked < TotalLevelsPerMission.Length) // this will increment missions unlocked, up to the last city
 		{
 			totalMissionsUnlocked +=1;
 			PlayerPrefs.SetInt("TotalMissionsUnlocked",totalMissionsUnlocked);

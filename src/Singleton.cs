@@ -20,9 +20,10 @@ public class Singleton<T> : MonoBehaviour where T : class
 	{
 		get
 		{
-			if(_instance == null)
+			if((_instance as UnityEngine.Object) == null)
 			{
-				// Created lazily on the shared persistent object when no instance exists yet.
+				// Created lazily on the shared persistent object when no instance exists yet, or the
+				// last one was destroyed.
 				_instance = SingletonManager.gameObject.AddComponent(typeof(T)) as T;
 			}
 			return _instance;

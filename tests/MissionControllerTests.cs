@@ -37,7 +37,7 @@ public class MissionControllerTests
 	}
 
 	[Fact]
-	public void BeatingACitysLastLevel_UnlocksTheNextCityAtItsFirstLevel()
+	public void BeatingACitysLastLevel_UnlocksTheNextCityAtItsFirstLevel_ButNoCityPastTheLast()
 	{
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt("unlockedLevelsOfMission1", 15);
@@ -47,5 +47,12 @@ public class MissionControllerTests
 		Assert.Equal(2, Missions.GetTotalUnlockedMissions());
 		Assert.Equal(1, PlayerPrefs.GetInt("unlockedLevelsOfMission2"));
 		Assert.Equal(15, PlayerPrefs.GetInt("unlockedLevelsOfMission1"));
+
+		PlayerPrefs.SetInt("unlockedLevelsOfMission2", 10);
+		Missions.selectedMission = 2;
+		Missions.selectedLevel = 10;
+		Missions.UnLockedNextLevel();
+		Assert.Equal(2, Missions.GetTotalUnlockedMissions());
+		Assert.False(PlayerPrefs.HasKey("unlockedLevelsOfMission3"));
 	}
 }

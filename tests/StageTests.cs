@@ -128,7 +128,7 @@ public class StageTests
 	}
 
 	[Fact]
-	public void Firing_AHeadshotKillsAtOnceAndCounts()
+	public void Firing_AHeadshotKillsAtOnceAndCountsOnce()
 	{
 		Missions.selectedMission = 1;
 		Missions.selectedLevel = 1;
@@ -136,6 +136,7 @@ public class StageTests
 		Animator enemy = GameObject.Find("Enemy_1").GetComponent<Animator>();
 		Assert.True(enemy.GetBool("canDie2"));
 		Assert.Equal(0.75f, enemy.speed);
+		Play.Do(Fire);
 		Assert.Equal(1, PlayerPrefs.GetInt("HeadShots"));
 		Assert.Equal("1", Text("EnemiesKilledLbl"));
 	}
@@ -200,16 +201,13 @@ public class StageTests
 		Missions.selectedMission = 1;
 		Missions.selectedLevel = 1;
 		Play.Do("load GamePlay", "wait 4.5", Play.IntoPlay);
-		for (int enemy = 1; enemy <= 2; enemy++)
+		for (int enemy = 1; enemy <= 4; enemy++)
 		{
 			Play.Do(Fire, Fire, Fire);
 			Assert.Equal(enemy.ToString(), Text("EnemiesKilledLbl"));
 			Play.Do("wait 3.1");
 		}
-		// The fourth hit falls on the third enemy as it dies and counts too: the last enemy is still up.
-		Play.Do(Fire, Fire, Fire, Fire);
-		Assert.Equal("4", Text("EnemiesKilledLbl"));
-		Play.Do("wait 3.6");
+		Play.Do("wait 0.5");
 		Assert.NotNull(GameObject.Find("Stage_Completed(Clone)"));
 		Assert.Equal(2, PlayerPrefs.GetInt("unlockedLevelsOfMission1"));
 		Assert.Equal(2, Missions.selectedLevel);
@@ -218,20 +216,17 @@ public class StageTests
 		Assert.Equal("4500", Text("TotalCoinsLbl"));
 		Assert.Null(GameObject.FindWithTag("Player"));
 		Assert.Null(GameObject.Find("Btns_GamePlay(Clone)"));
-		// Just past the standing enemy's next shot: with no player left it fires no more.
-		Play.Do("wait 2.22");
-		Assert.Null(GameObject.Find("Muzzle"));
 	}
 
 	[Fact]
-	public void KillCount_KillsPastTheTotalCompleteTheStageOnce()
+	public void KillCount_HitsOnADyingEnemyCountNoMoreKills()
 	{
 		Missions.selectedMission = 1;
 		Missions.selectedLevel = 1;
 		Play.Do("load GamePlay", "wait 4.5", Play.IntoPlay, Fire, Fire, Fire, Fire, Fire, Fire, Fire);
-		Assert.Equal(5, GameObject.FindWithTag("GamePlayController").GetComponent<GamePlayController>().enemyKilled);
+		Assert.Equal(1, GameObject.FindWithTag("GamePlayController").GetComponent<GamePlayController>().enemyKilled);
 		Play.Do("wait 4");
-		Assert.Single(EngineHost.Objects, go => go.name == "Stage_Completed(Clone)");
+		Assert.Null(GameObject.Find("Stage_Completed(Clone)"));
 	}
 
 	[Fact]

@@ -84,13 +84,15 @@ public class StageWorldTests
 	}
 
 	[Fact]
-	public void Singleton_IsMadeOnFirstUseAndKept_AndRunsAnActionAfterACoroutine()
+	public void Singleton_IsMadeOnFirstUseAndKept_MadeAgainOnceDestroyed_AndRunsAnActionAfterACoroutine()
 	{
 		Play.Do("load MainMenu");
 		StoreManager store = Singleton<StoreManager>.Instance;
 		Assert.Equal("-SingletonManager", store.gameObject.name);
 		Play.Do("load GunSelection");
 		Assert.Same(store, Singleton<StoreManager>.Instance);
+		Play.Do("load MainMenu");
+		Assert.Equal("-SingletonManager", Singleton<WeaponsController>.Instance.gameObject.name);
 
 		bool done = false;
 		store.ExecuteAfterCoroutine(WaitOneSecond(), () => done = true);
