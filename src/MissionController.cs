@@ -97,7 +97,7 @@ public class MissionController : Singleton<MissionController> {
 			}
 			else
 			{
-				// Beating the last level unlocks the next city instead of another level.
+				// Beating the last level unlocks the next city, if there is one, instead of another level.
 				incrementUnlockedMissions();
 			}
 		}
