@@ -196,8 +196,8 @@ public static class Scenes
 		cities.city_Des_Lbl = Label("CityDesLbl", cities.city_Description_Panel).gameObject;
 		cities.cityName_Lbl = Label("CityNameLbl", cities.gameObject).gameObject;
 		cities.textures = new[] { Art("city_unlocked"), Art("city_selected") };
-		cities.AllCities = new GameObject[3];
-		for (int i = 0; i < 3; i++)
+		cities.AllCities = new GameObject[LevelsPerCity.Length];
+		for (int i = 0; i < LevelsPerCity.Length; i++)
 		{
 			UITexture city = Add<UITexture>("CityBtn_" + i, cities.gameObject);
 			city.mainTexture = Art("city_locked");

@@ -29,9 +29,9 @@ public class SelectionTests
 	[Fact]
 	public void CitySelection_ProgressUnlocksLaterCities()
 	{
-		PlayerPrefs.SetInt("TotalMissionsUnlocked", 3);
+		PlayerPrefs.SetInt("TotalMissionsUnlocked", 2);
 		Play.Do("load MissionSelection", "click MissionSelection City_1_Clicked");
-		Assert.True(GameObject.Find("CityBtn_2").GetComponent<BoxCollider>().enabled);
+		Assert.True(GameObject.Find("CityBtn_1").GetComponent<BoxCollider>().enabled);
 		Assert.Equal(2, Missions.selectedMission);
 		Assert.Equal("Freeport", GameObject.Find("CityHeadingLbl").GetComponent<UILabel>().text);
 		Assert.Equal("city_unlocked", GameObject.Find("CityBtn_0").GetComponent<UITexture>().mainTexture.name);
