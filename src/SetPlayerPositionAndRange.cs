@@ -32,7 +32,7 @@ public class SetPlayerPositionAndRange : MonoBehaviour
 						_fPSController.rotationXtemp = -7;
 						_fPSController.rotationYtemp = 16;
 						// minimumX and maximumX bound the value that rotationXtemp holds, and
-						// minimumY and maximumY bound the value in rotationYtemp.
+						// minimumY and maximumY bound minus the value in rotationYtemp.
 						_fPSController.minimumX = -40;
 						_fPSController.maximumX = 20;
 						_fPSController.minimumY = -40;
