@@ -440,10 +440,10 @@ public class SetPlayerPositionAndRange : MonoBehaviour
 						_fPSController.maximumX = -125;
 						_fPSController.minimumY = -40;
 						_fPSController.maximumY = -10;
-						// Only stage 3 presets the stored rotations, and the pitch -20 lies inside
-						// the -40 to -10 range without touching FPSmain.
+						// Only stage 3 presets the stored rotations, and minus the pitch 20 lies
+						// inside the -40 to -10 range without touching FPSmain.
 						_fPSController.rotationXtemp = -150;
-						_fPSController.rotationYtemp = -20;
+						_fPSController.rotationYtemp = 20;
 					break;
 					
 					case 4:

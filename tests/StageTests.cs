@@ -90,6 +90,10 @@ public class StageTests
 		Play.Do("look -200 200");
 		Assert.Equal(320, view.localEulerAngles.y, 3);
 		Assert.Equal(10, view.localEulerAngles.x, 3);
+		GameObject.FindWithTag("Player").GetComponent<SetPlayerPositionAndRange>().SetPositionAndRange(3, 3);
+		Play.Do("look 0 0");
+		Assert.Equal(20, view.localEulerAngles.x, 3);
+		Assert.Equal(210, view.localEulerAngles.y, 3);
 	}
 
 	[Fact]
