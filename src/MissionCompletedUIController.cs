@@ -67,21 +67,21 @@ public class MissionCompletedUIController : MonoBehaviour
 		GameObject.Find("SoundManagerGamePlay").SendMessage("playBtnClickSound",SendMessageOptions.DontRequireReceiver);
 		GenerateFadeIn ();
 		
-		StartCoroutine(UnknownName(1));
+		StartCoroutine(loadingTime(1));
 	}
 
 	public void BtnPressed_Retry()
 	{
 		GameObject.Find("SoundManagerGamePlay").SendMessage("playBtnClickSound",SendMessageOptions.DontRequireReceiver);
 		GenerateFadeIn ();
-		StartCoroutine(UnknownName(2));
+		StartCoroutine(loadingTime(2));
 	}
 
 	public void BtnPressed_Next()
 	{
 		GameObject.Find("SoundManagerGamePlay").SendMessage("playBtnClickSound",SendMessageOptions.DontRequireReceiver);
 		GenerateFadeIn ();
-		StartCoroutine(UnknownName(3));
+		StartCoroutine(loadingTime(3));
 	}
 
 	void GenerateFadeIn() 
@@ -90,9 +90,9 @@ public class MissionCompletedUIController : MonoBehaviour
 		Time.timeScale = 1.0f;
 		GameObject[] objects = GameObject.FindGameObjectsWithTag("GamePlayBtns");
 
-		foreach(GameObject okk in objects)
+		foreach(GameObject btn in objects)
 		{
-			okk.SetActive(false);
+			btn.SetActive(false);
 		}
 
 		_fadeIn = Instantiate (Resources.Load ("Fade_In_Complete"), new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0)) as GameObject;
@@ -105,7 +105,7 @@ public class MissionCompletedUIController : MonoBehaviour
 	/// typ 1 goes to the main menu, 2 replays the level, 3 goes to the next level or to mission
 	/// selection.
 	/// </summary>
-	IEnumerator UnknownName(int typ)
+	IEnumerator loadingTime(int typ)
 	{
 			loadingScreen.SetActive(true);
 			yield return new WaitForSeconds (3f);
