@@ -3,7 +3,7 @@ using UnityEngine;
 public class MuzzleFlashDisabler : MonoBehaviour {
 
 	int counter;
-	int temp;//random time between 2 to 6
+	int cycles;//random count between 2 to 6
 
 	/// <summary>
 	/// Starts a flicker of 2 to 6 off/on cycles; Random.Range excludes its upper bound of 7.
@@ -11,36 +11,36 @@ public class MuzzleFlashDisabler : MonoBehaviour {
 	public void MuzzleFlashOnner(){
 		counter = 0;
 		
-		temp = Random.Range(2,7);
+		cycles = Random.Range(2,7);
 		
-		Invoke("Abc",0.05f);
+		Invoke("HideFlash",0.05f);
 	}
 
 	/// <summary>
 	/// Hides the flash and counts one cycle; stops once the chosen count is reached.
 	/// </summary>
-	void Abc(){
-		CancelInvoke("Abc");
+	void HideFlash(){
+		CancelInvoke("HideFlash");
 		gameObject.SetActive(false);
 
 		counter++;
 
-		if(counter >= temp)
+		if(counter >= cycles)
 		{
 			//End of the muzzlingh
-			CancelInvoke("Xyz");
+			CancelInvoke("ShowFlash");
 			return;
 		}
 
-		Invoke("Xyz",0.05f);
+		Invoke("ShowFlash",0.05f);
 	}
 
 	/// <summary>
-	/// Shows the flash for 0.09 seconds, then hands back to Abc to hide it.
+	/// Shows the flash for 0.09 seconds, then hands back to HideFlash.
 	/// </summary>
-	void Xyz(){
-		CancelInvoke("Xyz");
+	void ShowFlash(){
+		CancelInvoke("ShowFlash");
 		gameObject.SetActive(true);
-		Invoke("Abc",0.09f);
+		Invoke("HideFlash",0.09f);
 	}
 }

@@ -8,12 +8,12 @@ public class PlayerGunsMuzzleFlasher : MonoBehaviour
 {
 	void OnEnable () 
 	{
-		Invoke ("Invoke_Method", 0.045f);
+		Invoke ("HideFlash", 0.045f);
 	}
 
-	void Invoke_Method()
+	void HideFlash()
 	{
-		CancelInvoke ("Invoke_Method");
+		CancelInvoke ("HideFlash");
 
 		gameObject.SetActive (false);
 	}
