@@ -6,7 +6,7 @@ using UnityEngine;
 public class Chapter1Stage3 : MonoBehaviour {
 
 	void Start () {
-		GameObject go = Instantiate(Resources.Load("Rocket3"), new Vector3(796.5792f,-60.15946f,-314.1004f), Quaternion.Euler(0,0,90)) as GameObject;
+		Instantiate(Resources.Load("Rocket3"), new Vector3(796.5792f,-60.15946f,-314.1004f), Quaternion.Euler(0,0,90));
 	}
 	
 }

@@ -6,6 +6,6 @@ using UnityEngine;
 public class Chapter1Stage4 : MonoBehaviour {
 
 	void Start () {
-		GameObject go = Instantiate(Resources.Load("Rocket4"), new Vector3(792.3082f,-50.20577f,-414.7254f), Quaternion.Euler(0,0,90)) as GameObject;
+		Instantiate(Resources.Load("Rocket4"), new Vector3(792.3082f,-50.20577f,-414.7254f), Quaternion.Euler(0,0,90));
 	}
 }

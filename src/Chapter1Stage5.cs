@@ -8,6 +8,6 @@ public class Chapter1Stage5 : MonoBehaviour
 	
 	void Start () 
 	{
-		GameObject go = Instantiate(Resources.Load("Rocket5"), new Vector3(742.3214f,-61.67097f,-611.0784f), Quaternion.Euler(0,-15.67746f,90)) as GameObject;
+		Instantiate(Resources.Load("Rocket5"), new Vector3(742.3214f,-61.67097f,-611.0784f), Quaternion.Euler(0,-15.67746f,90));
 	}
 }

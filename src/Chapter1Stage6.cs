@@ -8,6 +8,6 @@ public class Chapter1Stage6 : MonoBehaviour
 	
 	void Start () 
 	{
-		GameObject go = Instantiate(Resources.Load("Rocket1_6"), new Vector3(678.9299f,-67.32986f,-902.342f), Quaternion.Euler(0,0,90)) as GameObject;
+		Instantiate(Resources.Load("Rocket1_6"), new Vector3(678.9299f,-67.32986f,-902.342f), Quaternion.Euler(0,0,90));
 	}
 }

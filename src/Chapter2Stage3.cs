@@ -7,6 +7,6 @@ public class Chapter2Stage3 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		GameObject gObj = Instantiate(Resources.Load("Rocket2_3"),new Vector3(593.8198f,-77.71459f,-1036.491f),Quaternion.Euler(0,0,90)) as GameObject;
+		Instantiate(Resources.Load("Rocket2_3"),new Vector3(593.8198f,-77.71459f,-1036.491f),Quaternion.Euler(0,0,90));
 	}
 }

@@ -7,6 +7,6 @@ public class Chapter2Stage4 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		GameObject gObj = Instantiate(Resources.Load("Rocket2_4"),new Vector3(731.9636f,-67.81697f,-981.2475f),Quaternion.Euler(0,90,90)) as GameObject;
+		Instantiate(Resources.Load("Rocket2_4"),new Vector3(731.9636f,-67.81697f,-981.2475f),Quaternion.Euler(0,90,90));
 	}
 }

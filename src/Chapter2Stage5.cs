@@ -7,6 +7,6 @@ public class Chapter2Stage5 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		GameObject gObj = Instantiate(Resources.Load("Rocket2_5"),new Vector3(641.7221f,-73.95933f,-877.8113f),Quaternion.Euler(0,90,90)) as GameObject;
+		Instantiate(Resources.Load("Rocket2_5"),new Vector3(641.7221f,-73.95933f,-877.8113f),Quaternion.Euler(0,90,90));
 	}
 }

@@ -112,7 +112,6 @@ public class GamePlayButtonsController : MonoBehaviour
 			GameObject.FindGameObjectWithTag("Gun").GetComponent<Gun>().isPaused = true;
 		}
 		GameObject.Find("SoundManagerGamePlay").SendMessage("playBtnClickSound",SendMessageOptions.DontRequireReceiver);
-		_pauseMenu = null;
 		_pauseMenu = Instantiate(Resources.Load("Menu_Pause"), new Vector3(0,0,0), Quaternion.Euler(0,0,0)) as GameObject;
 		_pauseMenu.transform.parent = GameObject.FindGameObjectWithTag ("UIRoot").transform;				
 		_pauseMenu.transform.localPosition = new Vector3(0, 0, 0);

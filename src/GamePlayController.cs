@@ -282,7 +282,6 @@ public class GamePlayController : MonoBehaviour
 		if(gameCompleted) 
 			return;
 		Debug.Log("StageCompleted");
-		_stageCompleted = null;
 		gameCompleted = true;
 		_stageCompleted = Instantiate (Resources.Load ("Stage_Completed"), new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0)) as GameObject;
 		_stageCompleted.transform.parent = _uiRoot.transform;

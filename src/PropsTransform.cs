@@ -79,7 +79,7 @@ public class PropsTransform : MonoBehaviour {
 	{
 		if(other.collider.tag == "PoliceCar")
 		{
-			GameObject particleEffects =	Instantiate(Resources.Load ("Explosion1"), other.collider.transform.position, other.collider.transform.rotation) as GameObject;
+			Instantiate(Resources.Load ("Explosion1"), other.collider.transform.position, other.collider.transform.rotation);
 			// Requires a DestroyGameObject component on the car, or this throws.
 			other.collider.gameObject.GetComponent<DestroyGameObject>().ComeFlyWithMe();
 			GameObject.Find ("SoundManagerGamePlay").SendMessage ("HeavyExplosionSound", SendMessageOptions.DontRequireReceiver);
