@@ -117,40 +117,40 @@ public class PauseMenuController : MonoBehaviour
 				//chapter 1 stage 1
 			case 1:
 			{
-				_label_heading.text = heading_chapter_1_mission_1.ToString();
-				_label_description.text = tip_chapter_1_mission_1.ToString();
+				_label_heading.text = heading_chapter_1_mission_1;
+				_label_description.text = tip_chapter_1_mission_1;
 				break;
 			}
 				
 				//chapter 1 stage 2
 			case 2:
 			{
-				_label_heading.text = heading_chapter_1_mission_2.ToString();
-				_label_description.text = tip_chapter_1_mission_2.ToString();
+				_label_heading.text = heading_chapter_1_mission_2;
+				_label_description.text = tip_chapter_1_mission_2;
 				break;
 			}
 				
 				//chapter 1 stage 3
 			case 3:
 			{
-				_label_heading.text = heading_chapter_1_mission_3.ToString();
-				_label_description.text = tip_chapter_1_mission_3.ToString();
+				_label_heading.text = heading_chapter_1_mission_3;
+				_label_description.text = tip_chapter_1_mission_3;
 				break;
 			}
 				
 				//chapter 1 stage 4
 			case 4:
 			{
-				_label_heading.text = heading_chapter_1_mission_4.ToString();
-				_label_description.text = tip_chapter_1_mission_4.ToString();
+				_label_heading.text = heading_chapter_1_mission_4;
+				_label_description.text = tip_chapter_1_mission_4;
 				break;
 			}
 				
 				//chapter 1 stage 5
 			case 5:
 			{
-				_label_heading.text = heading_chapter_1_mission_5.ToString();
-				_label_description.text = tip_chapter_1_mission_5.ToString();
+				_label_heading.text = heading_chapter_1_mission_5;
+				_label_description.text = tip_chapter_1_mission_5;
 				break;
 			}
 			}
@@ -164,40 +164,40 @@ public class PauseMenuController : MonoBehaviour
 				//chapter 2 stage 1
 			case 1:
 			{
-				_label_heading.text = heading_chapter_2_mission_1.ToString();
-				_label_description.text = tip_chapter_2_mission_1.ToString();
+				_label_heading.text = heading_chapter_2_mission_1;
+				_label_description.text = tip_chapter_2_mission_1;
 				break;
 			}
 				
 				//chapter 2 stage 2
 			case 2:
 			{
-				_label_heading.text = heading_chapter_2_mission_2.ToString();
-				_label_description.text = tip_chapter_2_mission_2.ToString();
+				_label_heading.text = heading_chapter_2_mission_2;
+				_label_description.text = tip_chapter_2_mission_2;
 				break;
 			}
 				
 				//chapter 2 stage 3
 			case 3:
 			{
-				_label_heading.text = heading_chapter_2_mission_3.ToString();
-				_label_description.text = tip_chapter_2_mission_3.ToString();
+				_label_heading.text = heading_chapter_2_mission_3;
+				_label_description.text = tip_chapter_2_mission_3;
 				break;
 			}
 				
 				//chapter 2 stage 4
 			case 4:
 			{
-				_label_heading.text = heading_chapter_2_mission_4.ToString();
-				_label_description.text = tip_chapter_2_mission_4.ToString();
+				_label_heading.text = heading_chapter_2_mission_4;
+				_label_description.text = tip_chapter_2_mission_4;
 				break;
 			}
 				
 				//chapter 2 stage 5
 			case 5:
 			{
-				_label_heading.text = heading_chapter_2_mission_5.ToString();
-				_label_description.text = tip_chapter_2_mission_5.ToString();
+				_label_heading.text = heading_chapter_2_mission_5;
+				_label_description.text = tip_chapter_2_mission_5;
 				break;
 			}
 			}
@@ -212,40 +212,40 @@ public class PauseMenuController : MonoBehaviour
 				//chapter 3 stage 1
 			case 1:
 			{
-				_label_heading.text = heading_chapter_3_mission_1.ToString();
-				_label_description.text = tip_chapter_3_mission_1.ToString();
+				_label_heading.text = heading_chapter_3_mission_1;
+				_label_description.text = tip_chapter_3_mission_1;
 				break;
 			}
 				
 				//chapter 3 stage 2
 			case 2:
 			{
-				_label_heading.text = heading_chapter_3_mission_2.ToString();
-				_label_description.text = tip_chapter_3_mission_2.ToString();
+				_label_heading.text = heading_chapter_3_mission_2;
+				_label_description.text = tip_chapter_3_mission_2;
 				break;
 			}
 				
 				//chapter 3 stage 3
 			case 3:
 			{
-				_label_heading.text = heading_chapter_3_mission_3.ToString();
-				_label_description.text = tip_chapter_3_mission_3.ToString();
+				_label_heading.text = heading_chapter_3_mission_3;
+				_label_description.text = tip_chapter_3_mission_3;
 				break;
 			}
 				
 				//chapter 3 stage 4
 			case 4:
 			{
-				_label_heading.text = heading_chapter_3_mission_4.ToString();
-				_label_description.text = tip_chapter_3_mission_4.ToString();
+				_label_heading.text = heading_chapter_3_mission_4;
+				_label_description.text = tip_chapter_3_mission_4;
 				break;
 			}
 				
 				//chapter 3 stage 5
 			case 5:
 			{
-				_label_heading.text = heading_chapter_3_mission_5.ToString();
-				_label_description.text = tip_chapter_3_mission_5.ToString();
+				_label_heading.text = heading_chapter_3_mission_5;
+				_label_description.text = tip_chapter_3_mission_5;
 				break;
 			}
 			}
