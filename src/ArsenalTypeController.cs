@@ -14,7 +14,7 @@ public class ArsenalTypeController : MonoBehaviour {
 
 		// Both scene objects must exist by name when Start runs.
 		musicControllerInstance = GameObject.Find ("SoundManager").GetComponent<MusicControllerUI> ();
-		RunTimePanelsShow = GameObject.Find ("RunTimePanelsShow").gameObject;
+		RunTimePanelsShow = GameObject.Find ("RunTimePanelsShow");
 	}
 
 

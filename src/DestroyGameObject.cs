@@ -9,7 +9,7 @@ public class DestroyGameObject : MonoBehaviour {
 	/// Plays the flip clip, then waits its length before settling the object and destroying it.
 	/// </summary>
 	public void ComeFlyWithMe() {
-		gameObject.GetComponent<Animation>().animation.CrossFade("CarFlip",0.01f);
+		gameObject.GetComponent<Animation>().CrossFade("CarFlip",0.01f);
 		StartCoroutine(PositionResetter());
 	}
 

@@ -96,12 +96,12 @@ public class GamePlayButtonsController : MonoBehaviour
 		if (slider > 0 && !scopee.activeInHierarchy) 
 		{
 			scopee.SetActive (true);
-			_gunHanddle.GetComponent<GunHanddle>().Zoom();
+			_gunHanddle.Zoom();
 		}
 		else if (slider == 0 && scopee.activeInHierarchy) 
 		{
 			scopee.SetActive (false);
-			_gunHanddle.GetComponent<GunHanddle>().Zoom();
+			_gunHanddle.Zoom();
 		}
 	}
 

@@ -22,7 +22,7 @@ public class LevelClick : MonoBehaviour {
 		// set by MissionSubUIController.
 		levelUIControllerInstance = GameObject.Find("City_" + Singleton<MissionController>.Instance.selectedMission).GetComponent<LevelsUIController>();
 		
-		Level_Des_Panel = GameObject.Find("LevelsDescription_Panel").gameObject;
+		Level_Des_Panel = GameObject.Find("LevelsDescription_Panel");
 		Level_Des_Panel.GetComponent<UIPanel>().alpha = 0;
 	}
 	
@@ -40,7 +40,7 @@ public class LevelClick : MonoBehaviour {
 		// Levels are 1-based and the pressed-image array is 0-based, so level 3 lights element 2.
 		int pressedImgIndex = Singleton<MissionController>.Instance.selectedLevel;
 		pressedImgIndex--;
-		levelUIControllerInstance.LevelBtnPressedArray[pressedImgIndex].gameObject.SetActive(true);
+		levelUIControllerInstance.LevelBtnPressedArray[pressedImgIndex].SetActive(true);
 	}
 	
 	void AssignLevelDescription()

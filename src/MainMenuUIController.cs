@@ -180,8 +180,8 @@ public class MainMenuUIController : MonoBehaviour {
 	void OptionMenuInitialize()
 	{
 		GameObject SettingsOptionsPanel = Instantiate(Resources.Load("UIPrefab/SettingsOptions"),transform.position,transform.rotation) as GameObject ;
-		SettingsOptionsPanel.gameObject.transform.parent = this.gameObject.transform;
-		SettingsOptionsPanel.gameObject.transform.localScale = Vector3.one;
+		SettingsOptionsPanel.transform.parent = this.gameObject.transform;
+		SettingsOptionsPanel.transform.localScale = Vector3.one;
 	}
 	
 

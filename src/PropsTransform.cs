@@ -77,17 +77,17 @@ public class PropsTransform : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider other)
 	{
-		if(other.collider.tag == "PoliceCar")
+		if(other.tag == "PoliceCar")
 		{
-			Instantiate(Resources.Load ("Explosion1"), other.collider.transform.position, other.collider.transform.rotation);
+			Instantiate(Resources.Load ("Explosion1"), other.transform.position, other.transform.rotation);
 			// Requires a DestroyGameObject component on the car, or this throws.
-			other.collider.gameObject.GetComponent<DestroyGameObject>().ComeFlyWithMe();
+			other.gameObject.GetComponent<DestroyGameObject>().ComeFlyWithMe();
 			GameObject.Find ("SoundManagerGamePlay").SendMessage ("HeavyExplosionSound", SendMessageOptions.DontRequireReceiver);
 			GameObject[] anims = GameObject.FindGameObjectsWithTag("Police_Die");
 			foreach(GameObject e in anims)
 			{
 				// Every Police_Die object must carry an Animator.
-				e.gameObject.GetComponent<Animator>().SetBool("Police_Die",true);
+				e.GetComponent<Animator>().SetBool("Police_Die",true);
 			}
 			Destroy(this.gameObject,0.01f);
 		}
