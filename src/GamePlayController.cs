@@ -50,8 +50,7 @@ public class GamePlayController : MonoBehaviour
 		enemyKilled = 0;
 		#region mark
 
-		// -1 is Unity's SleepTimeout.NeverSleep, keeping the screen on during play.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		_uiRoot = GameObject.FindGameObjectWithTag("UIRoot");
 		_hurldeGenerator = GameObject.FindGameObjectWithTag("HurldeGenerator").GetComponent<HurldeGenerator>();
 		#endregion
