@@ -7,15 +7,15 @@ public class DestroyUsedItems : MonoBehaviour {
 	/// referenced.
 	/// </summary>
 	public void UnusedItemsdestroyer() {
-		GameObject[] ES = GameObject.FindGameObjectsWithTag("UnUsedItem");
-		foreach(GameObject E in ES)
+		GameObject[] unusedItems = GameObject.FindGameObjectsWithTag("UnUsedItem");
+		foreach(GameObject unusedItem in unusedItems)
 		{
-			Destroy(E);		
+			Destroy(unusedItem);		
 		}
-		GameObject[] _es = GameObject.FindGameObjectsWithTag ("Police_Die");
-		foreach(GameObject _e in _es)
+		GameObject[] dyingPolice = GameObject.FindGameObjectsWithTag ("Police_Die");
+		foreach(GameObject police in dyingPolice)
 		{
-			Destroy(_e);		
+			Destroy(police);		
 		}
 		// Runs after the Destroy calls are queued, so those objects' assets may still be held this
 		// frame.

@@ -35,9 +35,9 @@ public class GamePlayButtonsController : MonoBehaviour
 	/// Called by GamePlayController once the player and buttons exist, since the player is spawned
 	/// after this object starts.
 	/// </summary>
-	public void StartCallsFromGamePlayController(int temp)
+	public void StartCallsFromGamePlayController(int enemyCount)
 	{
-		totalEnemies = temp;
+		totalEnemies = enemyCount;
 		_gunHanddle = GameObject.FindGameObjectWithTag("Player").GetComponent<GunHanddle>();
 		slider1.gameObject.SetActive (true);
 		fpscInput = GameObject.FindGameObjectWithTag ("Player").GetComponent<FPSInputController> ();

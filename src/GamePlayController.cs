@@ -7,7 +7,7 @@ using System.Collections;
 /// </summary>
 public class GamePlayController : MonoBehaviour 
 {
-	GameObject _camNumber;
+	GameObject _introCamera;
 	GameObject _uiRoot;
 	Animation _animation;
 	int _chapterNumber;
@@ -186,20 +186,20 @@ public class GamePlayController : MonoBehaviour
 	{
 		if(_chapterNumber == 1)
 		{
-			_camNumber = Resources.Load("Chapter1/Chapter_1_Cam_" + _wayPoint) as GameObject;
+			_introCamera = Resources.Load("Chapter1/Chapter_1_Cam_" + _wayPoint) as GameObject;
 		}
 		else if(_chapterNumber == 2)
 		{
-			_camNumber = Resources.Load("Chapter2/Chapter_2_Cam_" + _wayPoint) as GameObject;
+			_introCamera = Resources.Load("Chapter2/Chapter_2_Cam_" + _wayPoint) as GameObject;
 		}
 		else if(_chapterNumber == 3)
 		{
-			_camNumber = Resources.Load("Chapter3/Chapter_3_Cam_" + _wayPoint) as GameObject;
+			_introCamera = Resources.Load("Chapter3/Chapter_3_Cam_" + _wayPoint) as GameObject;
 		}
-		// Throws if the chapter is not 1 to 3 or the prefab is missing, because _camNumber stays
+		// Throws if the chapter is not 1 to 3 or the prefab is missing, because _introCamera stays
 		// null.
-		_camNumber = Instantiate(_camNumber, _camNumber.transform.position, _camNumber.transform.rotation) as GameObject;
-		_animation = _camNumber.GetComponent<Animation>();
+		_introCamera = Instantiate(_introCamera, _introCamera.transform.position, _introCamera.transform.rotation) as GameObject;
+		_animation = _introCamera.GetComponent<Animation>();
 		_animation.enabled = true;
 	}
 
@@ -225,7 +225,7 @@ public class GamePlayController : MonoBehaviour
 		_displayCurrentLevelTasks = _missionStatementDisplayer.GetComponent<DisplayCurrentLevelTasks>();
 		_displayCurrentLevelTasks.ShowMissionStatement(_chapterNumber, _wayPoint);
 		
-		Destroy(_camNumber);
+		Destroy(_introCamera);
 	}
 	
 	/// <summary>
@@ -240,9 +240,9 @@ public class GamePlayController : MonoBehaviour
 		Destroy(_missionStatementDisplayer);
 
 					enemies = Instantiate (Resources.Load ("Enemies/Chapter_" + _chapterNumber + "_Enemy_" + _wayPoint), new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0)) as GameObject;
-					GameObject temp = GameObject.Find ("pos_" + _chapterNumber.ToString () + "_" + _wayPoint.ToString ());
+					GameObject spawnPoint = GameObject.Find ("pos_" + _chapterNumber.ToString () + "_" + _wayPoint.ToString ());
 					print ("pos: pos_" + _chapterNumber.ToString () + "_" + _wayPoint.ToString ());
-					_player = Instantiate (Resources.Load ("PlayerController"), temp.transform.position, Quaternion.Euler (0, 0, 0)) as GameObject;
+					_player = Instantiate (Resources.Load ("PlayerController"), spawnPoint.transform.position, Quaternion.Euler (0, 0, 0)) as GameObject;
 
 					_setPlayerPositionAndRange = _player.GetComponent<SetPlayerPositionAndRange> ();
 					_setPlayerPositionAndRange.SetPositionAndRange (_chapterNumber, _wayPoint);
