@@ -28,7 +28,7 @@ public class MainMenuUIController : MonoBehaviour {
         {
             // Id 0 is the remove-ads purchase. The status is saved before UIRemoveAds, so it
             // already sees the purchase.
-            case (0):
+            case 0:
             {
                 Debug.Log(" CB Succces removeAdds");
                 PlayerPrefs.SetInt("RemoveAdsStatus",1);
@@ -40,7 +40,7 @@ public class MainMenuUIController : MonoBehaviour {
 				
                 break;
             }         
-            case (1):
+            case 1:
             {
 				
 				
