@@ -21,17 +21,17 @@ public class PauseMenuController : MonoBehaviour
 
 	public GameObject loadingScreen;
 	
-	string heading_chapter_1_mission_1 = "Cornered";
-	string heading_chapter_1_mission_2 = "Bridge Engagement";
-	string heading_chapter_1_mission_3 = "Port to Port";
-	string heading_chapter_1_mission_4 = "Clear Check";
-	string heading_chapter_1_mission_5 = "Bounced Check";
+	public static string heading_chapter_1_mission_1 = "Cornered";
+	public static string heading_chapter_1_mission_2 = "Bridge Engagement";
+	public static string heading_chapter_1_mission_3 = "Port to Port";
+	public static string heading_chapter_1_mission_4 = "Clear Check";
+	public static string heading_chapter_1_mission_5 = "Bounced Check";
 	
-	string heading_chapter_2_mission_1 = "Drug Wars";
-	string heading_chapter_2_mission_2 = "Window Shopping";
-	string heading_chapter_2_mission_3 = "Moving Out";
-	string heading_chapter_2_mission_4 = "Surveillance";
-	string heading_chapter_2_mission_5 = "The Big Haul";
+	public static string heading_chapter_2_mission_1 = "Drug Wars";
+	public static string heading_chapter_2_mission_2 = "Window Shopping";
+	public static string heading_chapter_2_mission_3 = "Moving Out";
+	public static string heading_chapter_2_mission_4 = "Surveillance";
+	public static string heading_chapter_2_mission_5 = "The Big Haul";
 	
 	/// <summary>
 	/// Chapter 3 titles are empty, so its heading label shows nothing.
@@ -62,20 +62,21 @@ public class PauseMenuController : MonoBehaviour
 	string tip_chapter_3_mission_4 = "Neutralise 11 gang members";
 	string tip_chapter_3_mission_5 = "Neutralise 11 gang members";
 	
-	string description_chapter_1_mission_1 = "A grueling chase has resulted in criminals cornered by police. Eliminate them!";
-	string description_chapter_1_mission_2 = "The De Vito Gang was transporting a container full of drugs when it overturned on a bridge. The criminals are now engaged in a firefight with the police. Shoot them on sight.";
-	string description_chapter_1_mission_3 = "Intel indicates the local mafia are trying to move a large cache of weapons into the city. Intercept and take control of the shipment.";
-	string description_chapter_1_mission_4 = "Criminals have been reported robbing a bank. Innocent civilians are being hostage. Save them!";
-	string description_chapter_1_mission_5 = "A local thug has attacked a hospital after they refused to pay extortion money. Civilians are trapped in the firefight. Protect the innocents.";
+	public static string description_chapter_1_mission_1 = "A grueling chase has resulted in criminals cornered by police. Eliminate them!";
+	public static string description_chapter_1_mission_2 = "The De Vito Gang was transporting a container full of drugs when it overturned on a bridge. The criminals are now engaged in a firefight with the police. Shoot them on sight.";
+	public static string description_chapter_1_mission_3 = "Intel indicates the local mafia are trying to move a large cache of weapons into the city. Intercept and take control of the shipment.";
+	public static string description_chapter_1_mission_4 = "Criminals have been reported robbing a bank. Innocent civilians are being hostage. Save them!";
+	public static string description_chapter_1_mission_5 = "A local thug has attacked a hospital after they refused to pay extortion money. Civilians are trapped in the firefight. Protect the innocents.";
 	
-	string description_chapter_2_mission_1 = "Our agents have followed a gang member to their drug making facility and have encountered resistance. Assist them.";
-	string description_chapter_2_mission_2 = "There has been a shooting incident at a shopping complex in downtown. Looters are on the lose and eliminate all resistance";
-	string description_chapter_2_mission_3 = "A police squad has been engaged by criminals in the underpass to the suburbs. A firefight has also been reported. Assist the squad in dealing with the criminals.";
-	string description_chapter_2_mission_4 = "A land extortion mafia gang has fired on a police reconnaissance team. They are holding out in a rundown district in the city. Assist them in overcoming the situation.";
-	string description_chapter_2_mission_5 = "Reports indicate a large shipment of drugs coming into port this evening. The mafia is heavily guarding the port. Eliminate them!";
+	public static string description_chapter_2_mission_1 = "Our agents have followed a gang member to their drug making facility and have encountered resistance. Assist them.";
+	public static string description_chapter_2_mission_2 = "There has been a shooting incident at a shopping complex in downtown. Looters are on the lose and eliminate all resistance";
+	public static string description_chapter_2_mission_3 = "A police squad has been engaged by criminals in the underpass to the suburbs. A firefight has also been reported. Assist the squad in dealing with the criminals.";
+	public static string description_chapter_2_mission_4 = "A land extortion mafia gang has fired on a police reconnaissance team. They are holding out in a rundown district in the city. Assist them in overcoming the situation.";
+	public static string description_chapter_2_mission_5 = "Reports indicate a large shipment of drugs coming into port this evening. The mafia is heavily guarding the port. Eliminate them!";
 	
 	/// <summary>
-	/// Description strings are never shown here; only headings and tips reach the labels.
+	/// Description strings are never shown here, where only headings and tips reach the labels; the
+	/// mission statement at a stage's start shows them.
 	/// </summary>
 	string description_chapter_3_mission_1 = string.Empty;
 	string description_chapter_3_mission_2 = string.Empty;
